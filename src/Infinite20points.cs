@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class Infinite20points : MonoBehaviour
+{
+
+    public bool test;
+    public int count;
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+    /// <summary>
+    /// On each hit, 20 is added to the saved "20pointsInfinite" total, which is reloaded first only
+    /// when "started" is 1.
+    /// </summary>
+    void OnCollisionEnter2D(Collision2D coll)
+    {
+        if (coll.gameObject && PlayerPrefs.GetInt("started") == 1)
+        {
+            count = PlayerPrefs.GetInt("20pointsInfinite");
+
+        }
+        count = 20 + count;
+        PlayerPrefs.SetInt("20pointsInfinite", count);
+
+        // The colliding object must carry a Rigidbody2D; making it kinematic leaves it stuck in
+        // the target.
+        coll.gameObject.GetComponent<Rigidbody2D>().isKinematic = true;
+        test = true;
+    }
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ScoreYouShooted : MonoBehaviour {
+public Text text;
+	private int points4;
+	private int points8;
+	private int points10;
+	private int points12;
+	private float time;
+
+
+	void Start () {
+	
+	}
+
+	void Update () {
+
+		// Reread every frame, so zeroing points4 below lasts only until the next Update. Only the
+		// first flag drives the popup.
+		points4 = PlayerPrefs.GetInt ("5shootedFurther");
+		points8 = PlayerPrefs.GetInt ("10shootedFurther");
+		points10 = PlayerPrefs.GetInt ("15shootedFurther");
+		points12 = PlayerPrefs.GetInt ("20shootedFurther");
+
+		if (points4 == 1) {
+						time += Time.deltaTime;
+						// Shows "+4" for one second of accumulated frame time, then hides it and
+						// restarts the timer.
+						if (time < 1) {
+								gameObject.GetComponent<Text> ().enabled = true;
+								text.text = "+4";
+						} else if (time >= 1) {
+								time = 0;
+								points4 = 0;
+								gameObject.GetComponent<Text> ().enabled = false;
+						}
+				}
+
+
+	}
+}
