@@ -9,8 +9,8 @@ public class Arrow : MonoBehaviour {
 
 private GameObject arrow;
 public int launchState = 0;
-public MouseStateScript mouseState; 
-public ShootWeapon shooting; 
+public InfiniteMouseStatePos mouseState; 
+public InfiniteShootWeapon shooting; 
 private Rigidbody2D arrows1;
 private Vector3 mousePos;
 private Vector3 objectPos;
@@ -22,7 +22,7 @@ private bool limits = true;
 public float maxY = 0f;
 public float RealTimeY = 0f;
 public bool end;
-public Points5 points;
+public Infinite5points points;
 public int rotationState;
 private Rigidbody2D arrows;
 public bool launch = true;

@@ -23,7 +23,7 @@ public class ArrowFurther : MonoBehaviour
     public float maxY;
     public float RealTimeY;
     public bool end;
-    public Points5 points;
+    public Infinite5points points;
     public int rotationState;
     public bool limits = true;
     public bool launch = true;

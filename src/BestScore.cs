@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class BestScore : MonoBehaviour {
 public Text text;
-public Score bestCount;
+public InfiniteScore bestCount;
 private int bestscore;
 public BackButton bacl;
 public TimeLeft time;

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 public class Bonus : MonoBehaviour {
-public Score scores;
+public InfiniteScore scores;
 public Text text;
 public TimeLeft timeToShow;
 public int from = 100;

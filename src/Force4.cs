@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class Force4 : MonoBehaviour {
-	public ShootWeapon forceState;
+	public InfiniteShootWeapon forceState;
 	Renderer rend;
 	
 	void Start () {

@@ -23,7 +23,7 @@ public class InfiniteArrow : MonoBehaviour
     public float maxY;
     public float RealTimeY;
     public bool end;
-    public Points5 points;
+    public Infinite5points points;
     public int rotationState;
     bool limits = true;
     public bool launch = true;
