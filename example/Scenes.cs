@@ -54,6 +54,9 @@ static class Scenes
         Aiming("MousePos", "ShootFurtherWeapom", -10.8f, -1.97f, "ArrowFurther", null);
         Obj("ArrowsLeft", 0, 0, typeof(ArrowLeft), typeof(Text));
         var tables = Enumerable.Range(0, 14).Select(index => Obj("Table" + index, 4 * index, 0, typeof(Tables))).ToArray();
+        foreach (GameObject table in tables)
+            foreach (int points in new[] { 5, 10, 15, 20 })
+                Child(table, "Zone" + points, typeof(PointsFurther)).GetComponent<PointsFurther>().points = points;
         Obj("Tables", 0, 0, typeof(ControllTables)).GetComponent<ControllTables>().gmobject = tables;
         Obj("Advice", 0, 0, typeof(Advice), typeof(Text));
         Obj("Score", 0, 0, typeof(ScoreShootingFurther), typeof(Text), typeof(AudioSource));

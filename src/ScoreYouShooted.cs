@@ -16,7 +16,7 @@ public Text text;
 
 	void Update () {
 
-		// Reread every frame, so zeroing points4 below lasts only until the next Update. Only the
+		// Reread every frame; the stored flag is cleared below once the popup has shown. Only the
 		// first flag drives the popup.
 		points4 = PlayerPrefs.GetInt ("5shootedFurther");
 		points8 = PlayerPrefs.GetInt ("10shootedFurther");
@@ -32,7 +32,7 @@ public Text text;
 								text.text = "+4";
 						} else if (time >= 1) {
 								time = 0;
-								points4 = 0;
+								PlayerPrefs.SetInt ("5shootedFurther", 0);
 								gameObject.GetComponent<Text> ().enabled = false;
 						}
 				}

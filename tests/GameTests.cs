@@ -108,10 +108,60 @@ public class GameTests
         foreach (string left in new[] { "3", "2", "1" })
         {
             Assert.Equal(left, Get<Text>("ArrowsLeft").text);
-            Run("press DragArea 400 300", "drag 397 298", "release", "wait 0.02");
+            Run(ShootOneArrow);
             Assert.Equal(600 * 0.02f, LaunchSpeed(), 0.2f);
         }
         Assert.Equal("0", Get<Text>("ArrowsLeft").text);
+    }
+
+    static readonly string[] ShootOneArrow = { "press DragArea 400 300", "drag 397 298", "release", "wait 0.02" };
+
+    [Fact]
+    public void ThreeArrowHitsScoreAndPassTheGoalToTheNextTable()
+    {
+        Play("ShootingFurther", ShootOneArrow);
+        Run("hit Table0/Zone20");
+        Run(ShootOneArrow);
+        Run("hit Table0/Zone15", "wait 0.02");
+        Assert.Equal("35", Get<Text>("Score").text);
+        Assert.Equal(2, Get<AudioSource>("Score").timesPlayed);
+        Assert.Equal(35, Engine.Prefs["bestFurtherScore"]);
+        Assert.Equal(1, Get<ControllTables>("Tables").move);
+        Assert.Equal("Score above 60 points!", Get<Text>("Advice").text);
+        Assert.Equal(3, Get<ArrowFurther>("Shooter").temporary);
+        Assert.False(Engine.Find("DragArea").activeSelf);
+
+        Transform camera = Engine.Find("Camera").transform;
+        float furthest = camera.position.x;
+        for (int frame = 0; frame < 300; frame++)
+        {
+            Run("wait 0.02");
+            furthest = Math.Max(furthest, camera.position.x);
+        }
+        Assert.True(furthest > Engine.Find("Table1").transform.position.x);
+        Assert.True(camera.position.x <= -5.2f);
+        Assert.True(Engine.Find("DragArea").activeSelf);
+    }
+
+    [Fact]
+    public void AStageGoalIsPassedOnlyAboveIt()
+    {
+        Play("ShootingFurther", ShootOneArrow);
+        Run("hit Table0/Zone15", "hit Table0/Zone15", "wait 0.1");
+        Assert.Equal(0, Get<ControllTables>("Tables").move);
+    }
+
+    [Fact]
+    public void AZone5HitShowsPlusFourForOneSecond()
+    {
+        Play("ShootingFurther", ShootOneArrow);
+        Run("hit Table3/Zone5", "wait 0.02");
+        Assert.True(Get<Text>("Popup").enabled);
+        Assert.Equal("+4", Get<Text>("Popup").text);
+        Run("wait 1");
+        Assert.False(Get<Text>("Popup").enabled);
+        Run("wait 2");
+        Assert.False(Get<Text>("Popup").enabled);
     }
 
     [Fact]
@@ -137,9 +187,14 @@ public class GameTests
     }
 
     [Fact]
-    public void ThreeArrowBackButtonShowsThePanel()
+    public void ThreeArrowBackButtonShowsThePanelAndHaltsTheCamera()
     {
-        Play("ShootingFurther", "press Back 0 0", "release");
+        Play("ShootingFurther", ShootOneArrow);
+        Run("hit Table0/Zone20", "hit Table0/Zone15", "wait 1", "press Back 0 0", "release");
+        float halted = Engine.Find("Camera").transform.position.x;
+        Run("wait 1");
+        Assert.True(halted > -5.2f);
+        Assert.Equal(halted, Engine.Find("Camera").transform.position.x);
         Assert.True(Get<TableMenuFurther>("Panel").show);
         Assert.True(Engine.Find("Panel/PanelButton").activeSelf);
         Assert.Equal(Color.grey, Get<Renderer>("Background").material.color);
