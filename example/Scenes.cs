@@ -31,6 +31,13 @@ static class Scenes
         var modes = Obj("Modes", 0, 0, typeof(ChangeScene));
         string[] names = { "TimedTitle", "FurtherTitle", "EndlessTitle", "PlayTimed", "PlayFurther", "PlayEndless" };
         modes.GetComponent<ChangeScene>().gameobjs = names.Select(name => Obj(name, 0, 0, typeof(Renderer))).ToArray();
+        string[] levels = { "Shooting", "ShootingFurther", "InfiniteShooting" };
+        for (int mode = 0; mode < 3; mode++)
+        {
+            GameObject play = Engine.Find(names[3 + mode]);
+            play.AddComponent<TouchControl>();
+            play.AddComponent<PlayButtonArrows>().level = levels[mode];
+        }
     }
 
     static void Shooting()

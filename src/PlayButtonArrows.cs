@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /*
- Play button that opens the menu scene once it has been pressed and released.
+ Play button that opens its level, the menu scene by default, once it has been pressed and released.
  */
 
 public class PlayButtonArrows : MonoBehaviour {
@@ -11,9 +11,13 @@ public class PlayButtonArrows : MonoBehaviour {
 	/// </summary>
 	public TouchControl controll;
 	/// <summary>
-	/// Zero until the first press and never reset, so only a release after a press loads Menu.
+	/// Zero until the first press and never reset, so only a release after a press loads the level.
 	/// </summary>
 	private int count;
+	/// <summary>
+	/// The scene that the button opens.
+	/// </summary>
+	public string level = "Menu";
 
 	// Use this for initialization
 	void Start () {
@@ -34,7 +38,7 @@ public class PlayButtonArrows : MonoBehaviour {
 			// Set the color to normal
 			gameObject.GetComponent<Renderer>().material.color = Color.white;
 			// Change scene
-			Application.LoadLevel ("Menu");
+			Application.LoadLevel (level);
 		}
 	}
 }

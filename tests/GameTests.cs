@@ -71,6 +71,15 @@ public class GameTests
     }
 
     [Fact]
+    public void ThePlayButtonsOpenTheirModes()
+    {
+        Play("Menu", "press PlayTimed 0 0", "release");
+        Assert.EndsWith("scene Shooting", output.ToString().Trim());
+        Play("Menu", "press Next 0 0", "release", "press Next 0 0", "release", "press PlayEndless 0 0", "release");
+        Assert.EndsWith("scene InfiniteShooting", output.ToString().Trim());
+    }
+
+    [Fact]
     public void TimedShotLightsTheBarsToItsLevelAndLaunchesWithThatForce()
     {
         Play("Shooting", "press DragArea 400 300", "drag 375 281");
