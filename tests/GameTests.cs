@@ -196,6 +196,15 @@ public class GameTests
     }
 
     [Fact]
+    public void AGoalPassedAfterTheLastArrowLoadsAnotherAndSavesTheRound()
+    {
+        ShootThreeArrows();
+        Run("hit Table0/Zone20", "hit Table0/Zone15", "wait 4");
+        Assert.True(ArrowAtBow(-10.8f, -1.97f).isKinematic);
+        Assert.False(Get<ControllTables>("Tables").lose);
+    }
+
+    [Fact]
     public void ThreeArrowBackButtonShowsThePanelAndHaltsTheCamera()
     {
         Play("ShootingFurther", ShootOneArrow);
