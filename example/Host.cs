@@ -20,8 +20,7 @@ public class Host
         this.output = output;
         Engine.Reset();
         Scenes.Register();
-        Engine.LoadScene(scene);
-        output.WriteLine("scene " + scene);
+        Open(scene);
     }
 
     public static void Main(string[] args)
@@ -80,8 +79,7 @@ public class Host
                 Engine.PressKey(KeyCode.Escape);
                 return true;
             case "load":
-                Engine.LoadScene(words[1]);
-                output.WriteLine("scene " + words[1]);
+                Open(words[1]);
                 return true;
             case "show":
                 foreach (GameObject shown in words.Length > 1 ? new[] { Find(words[1]) } : Engine.Objects.ToArray())
@@ -94,6 +92,12 @@ public class Host
             default:
                 throw new ArgumentException("unknown command " + words[0]);
         }
+    }
+
+    void Open(string scene)
+    {
+        Engine.LoadScene(scene);
+        output.WriteLine("scene " + scene);
     }
 
     static GameObject Find(string name)

@@ -28,15 +28,14 @@ static class Scenes
     static void Menu()
     {
         Obj("Next", 0, 0, typeof(nextGame), typeof(Renderer));
-        var modes = Obj("Modes", 0, 0, typeof(ChangeScene));
         string[] names = { "TimedTitle", "FurtherTitle", "EndlessTitle", "PlayTimed", "PlayFurther", "PlayEndless" };
-        modes.GetComponent<ChangeScene>().gameobjs = names.Select(name => Obj(name, 0, 0, typeof(Renderer))).ToArray();
+        GameObject[] shown = names.Select(name => Obj(name, 0, 0, typeof(Renderer))).ToArray();
+        Obj("Modes", 0, 0, typeof(ChangeScene)).GetComponent<ChangeScene>().gameobjs = shown;
         string[] levels = { "Shooting", "ShootingFurther", "InfiniteShooting" };
         for (int mode = 0; mode < 3; mode++)
         {
-            GameObject play = Engine.Find(names[3 + mode]);
-            play.AddComponent<TouchControl>();
-            play.AddComponent<PlayButtonArrows>().level = levels[mode];
+            shown[3 + mode].AddComponent<TouchControl>();
+            shown[3 + mode].AddComponent<PlayButtonArrows>().level = levels[mode];
         }
     }
 
