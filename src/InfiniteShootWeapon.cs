@@ -53,7 +53,7 @@ public class InfiniteShootWeapon : MonoBehaviour
         if (count == 0 && mouseState.mouseX)
         {
             count++;
-            firstTouch = Vector3.Distance(transform.position, Input.mousePosition);
+            firstTouch = Vector2.Distance(objectPos, Input.mousePosition);
             temp0 = firstTouch - 7;
             temp1 = temp0 - 14;
             temp2 = temp1 - 21;
@@ -62,7 +62,7 @@ public class InfiniteShootWeapon : MonoBehaviour
         }
         if (mouseState.mouseX)
         {
-            realTimeTouch = Vector3.Distance(transform.position, Input.mousePosition);
+            realTimeTouch = Vector2.Distance(objectPos, Input.mousePosition);
             // Moving outward gives 0, any move inward gives 1, and each threshold passed adds one.
             // Equal to firstTouch keeps the previous value.
             if (realTimeTouch > firstTouch)

@@ -44,7 +44,7 @@ public int arrows = 0;
 		// drag.
 		if (count == 0 && mouseState.mouseX) {
 			count++;
-			firstTouch = Vector3.Distance (transform.position, Input.mousePosition);
+			firstTouch = Vector2.Distance (objectPos, Input.mousePosition);
 			// Thresholds step down by 7, 14, 21, 28 and 35. A firstTouch of 100 gives 93, 79, 58,
 			// 30 and -5, so level 6 cannot be reached from there.
 			temp0 = firstTouch - 7f;
@@ -55,7 +55,7 @@ public int arrows = 0;
 		}
 
 		if (mouseState.mouseX) {
-						realTimeTouch = Vector3.Distance (transform.position, Input.mousePosition);
+						realTimeTouch = Vector2.Distance (objectPos, Input.mousePosition);
 						// Later checks override earlier ones, so the level rises as the cursor
 						// nears the weapon.
 						if (realTimeTouch > firstTouch) {

@@ -101,6 +101,16 @@ public class GameTests
         Assert.True(ArrowAtBow(-23.93f, -10.95f).isKinematic);
     }
 
+    /// <summary>The level follows the drag's distance from the bow on screen, whatever the way in.</summary>
+    [Theory]
+    [InlineData("Shooting", 190, 800)]
+    [InlineData("ShootingFurther", 237, 1800)]
+    public void DrawingUpToTheBowFromBelowGivesTheTopLevel(string scene, int bowX, float force)
+    {
+        Play(scene, $"press DragArea {bowX} 0", $"drag {bowX} 150", "release", "wait 0.02");
+        Assert.Equal(force * 0.02f, LaunchSpeed(), 0.2f);
+    }
+
     [Fact]
     public void DraggingAwayFromTheBowGivesNoLevelAndLaunchesNothing()
     {
