@@ -56,7 +56,7 @@ private AudioSource audiooo;
 			
 			// Screen-space direction from the arrow to the cursor, normalized so only the force
 			// multiplier sets launch strength.
-			dir = (Input.mousePosition - objectPos).normalized;
+			dir = new Vector3(mousePos.x, mousePos.y, 0).normalized;
 			state = 0;
 		}
 

@@ -57,7 +57,7 @@ public class ArrowFurther : MonoBehaviour
             // the drag is held.
             arrow.transform.rotation = Quaternion.Euler(new Vector3(0, 0, angle));
 
-            dir = (Input.mousePosition - objectPos).normalized;
+            dir = new Vector3(mousePos.x, mousePos.y, 0).normalized;
             state = 0;
 
         }

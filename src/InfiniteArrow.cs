@@ -56,7 +56,7 @@ public class InfiniteArrow : MonoBehaviour
 
             // Screen-space direction from the arrow to the pointer, normalised so that the launch
             // strength alone sets the force.
-            dir = (Input.mousePosition - objectPos).normalized;
+            dir = new Vector3(mousePos.x, mousePos.y, 0).normalized;
             state = 0;
 
         }
