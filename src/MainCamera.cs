@@ -45,9 +45,9 @@ private float time = 0f;
 										
 								}
 								
-						// Re-enabled every frame of the return phase, including the waiting
-						// second, so aiming comes back before the camera is home.
-						controll.mouseState.gameObject.SetActive(true);
+						// Re-enabled every frame of the return phase while arrows remain, including the
+						// waiting second, so aiming comes back before the camera is home.
+						controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 					}
 
 
@@ -73,7 +73,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -96,7 +96,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -119,7 +119,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -142,7 +142,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -165,7 +165,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -189,7 +189,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -212,7 +212,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -235,7 +235,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -258,7 +258,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -283,7 +283,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -307,7 +307,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			
@@ -331,7 +331,7 @@ private float time = 0f;
 					
 				}
 				
-				controll.mouseState.gameObject.SetActive(true);
+				controll.mouseState.gameObject.SetActive(controll.arrow.temporary > 0);
 			}
 			
 			

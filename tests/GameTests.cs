@@ -212,6 +212,9 @@ public class GameTests
         Run("hit Table0/Zone20", "hit Table0/Zone15", "wait 4");
         Assert.True(ArrowAtBow(-10.8f, -1.97f).isKinematic);
         Assert.False(Get<ControllTables>("Tables").lose);
+        // The next stage's three arrows spend it too: a fourth draw fires nothing.
+        Run(Enumerable.Repeat(ShootOneArrow, 4).SelectMany(shot => shot).ToArray());
+        Assert.Equal("0", Get<Text>("ArrowsLeft").text);
     }
 
     [Fact]
