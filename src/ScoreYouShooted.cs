@@ -3,10 +3,10 @@ using UnityEngine.UI;
 
 public class ScoreYouShooted : MonoBehaviour {
 public Text text;
-	private int points4;
-	private int points8;
+	private int points5;
 	private int points10;
-	private int points12;
+	private int points15;
+	private int points20;
 	private float time;
 
 
@@ -18,12 +18,12 @@ public Text text;
 
 		// Reread every frame; the stored flag is cleared below once the popup has shown. Only the
 		// first flag drives the popup.
-		points4 = PlayerPrefs.GetInt ("5shootedFurther");
-		points8 = PlayerPrefs.GetInt ("10shootedFurther");
-		points10 = PlayerPrefs.GetInt ("15shootedFurther");
-		points12 = PlayerPrefs.GetInt ("20shootedFurther");
+		points5 = PlayerPrefs.GetInt ("5shootedFurther");
+		points10 = PlayerPrefs.GetInt ("10shootedFurther");
+		points15 = PlayerPrefs.GetInt ("15shootedFurther");
+		points20 = PlayerPrefs.GetInt ("20shootedFurther");
 
-		if (points4 == 1) {
+		if (points5 == 1) {
 						time += Time.deltaTime;
 						// Shows "+4" for one second of accumulated frame time, then hides it and
 						// restarts the timer.
