@@ -27,10 +27,10 @@ public int rotationState;
 private Rigidbody2D arrows;
 public bool launch = true;
 public int state;
-private AudioSource audiooo;
+private AudioSource audioSource;
 
 	void Start () {
-	audiooo = GetComponent<AudioSource>();
+	audioSource = GetComponent<AudioSource>();
 	}
 
 	void FixedUpdate () {
@@ -82,7 +82,7 @@ private AudioSource audiooo;
 				rotationState = 1;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 				
 			}
 
@@ -93,7 +93,7 @@ private AudioSource audiooo;
 				rotationState = 2;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 			}
 
 			if (shooting.lastForce == 3) {
@@ -103,7 +103,7 @@ private AudioSource audiooo;
 				rotationState = 3;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 			}
 
 			if (shooting.lastForce == 4) {
@@ -113,7 +113,7 @@ private AudioSource audiooo;
 				rotationState = 4;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 			}
 
 			if (shooting.lastForce == 5) {
@@ -123,7 +123,7 @@ private AudioSource audiooo;
 				rotationState = 5;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 			}
 
 			if (shooting.lastForce == 6) {
@@ -133,7 +133,7 @@ private AudioSource audiooo;
 				rotationState = 6;
 				shooting.lastForce = 0;
 				limits = true;	
-				audiooo.Play();
+				audioSource.Play();
 			}
 
 		}

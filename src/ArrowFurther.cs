@@ -29,12 +29,12 @@ public class ArrowFurther : MonoBehaviour
     public bool launch = true;
     private Rigidbody2D arrows;
     public int state;
-    private AudioSource audiooo;
+    private AudioSource audioSource;
     public int temporary;
     // Use this for initialization
     void Start()
     {
-        audiooo = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         // Resets the "ArrowsLeft" preference; the on-screen count reads temporary instead.
         PlayerPrefs.SetInt("ArrowsLeft", 0);
         temporary = 3;
@@ -90,7 +90,7 @@ public class ArrowFurther : MonoBehaviour
                 // Clearing lastForce means each release fires only once and takes only one arrow.
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
                 temporary--;
             }
             else if (shooting.lastForce == 2)
@@ -101,7 +101,7 @@ public class ArrowFurther : MonoBehaviour
                 rotationState = 2;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
                 temporary--;
 
             }
@@ -113,7 +113,7 @@ public class ArrowFurther : MonoBehaviour
                 rotationState = 3;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
                 temporary--;
             }
@@ -125,7 +125,7 @@ public class ArrowFurther : MonoBehaviour
                 rotationState = 4;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
                 temporary--;
             }
             else if (shooting.lastForce == 5)
@@ -136,7 +136,7 @@ public class ArrowFurther : MonoBehaviour
                 rotationState = 5;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
                 temporary--;
 
 
@@ -150,7 +150,7 @@ public class ArrowFurther : MonoBehaviour
                 rotationState = 6;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
                 temporary--;
             }
         }

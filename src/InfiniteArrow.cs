@@ -29,11 +29,11 @@ public class InfiniteArrow : MonoBehaviour
     public bool launch = true;
     private Rigidbody2D arrows;
     public int state;
-    private AudioSource audiooo;
+    private AudioSource audioSource;
     // Use this for initialization
     void Start()
     {
-        audiooo = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
 
     }
 
@@ -87,7 +87,7 @@ public class InfiniteArrow : MonoBehaviour
                 // runs on every step.
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
             }
             else if (shooting.lastForce == 2)
             {
@@ -97,7 +97,7 @@ public class InfiniteArrow : MonoBehaviour
                 rotationState = 2;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
             }
             else if (shooting.lastForce == 3)
@@ -108,7 +108,7 @@ public class InfiniteArrow : MonoBehaviour
                 rotationState = 3;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
             }
             else if (shooting.lastForce == 4)
@@ -119,7 +119,7 @@ public class InfiniteArrow : MonoBehaviour
                 rotationState = 4;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
             }
             else if (shooting.lastForce == 5)
@@ -130,7 +130,7 @@ public class InfiniteArrow : MonoBehaviour
                 rotationState = 5;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
             }
 
@@ -142,7 +142,7 @@ public class InfiniteArrow : MonoBehaviour
                 rotationState = 6;
                 shooting.lastForce = 0;
                 limits = true;
-                audiooo.Play();
+                audioSource.Play();
 
             }
         }

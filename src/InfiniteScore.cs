@@ -5,11 +5,11 @@ public class InfiniteScore : MonoBehaviour
 
     public int count;
     int excount;
-    AudioSource audi;
+    AudioSource audioSource;
     // Use this for initialization
     void Awake()
     {
-        audi = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         PlayerPrefs.SetInt("5pointsInfinite", 0);
         PlayerPrefs.SetInt("10pointsInfinite", 0);
         PlayerPrefs.SetInt("15pointsInfinite", 0);
@@ -26,7 +26,7 @@ public class InfiniteScore : MonoBehaviour
         if (count > excount)
         {
             excount = count;
-            audi.Play();
+            audioSource.Play();
         }
 
 

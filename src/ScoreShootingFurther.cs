@@ -5,14 +5,14 @@ public class ScoreShootingFurther : MonoBehaviour {
 public Text text;
 public int count = 0;
 private int excount;
-private AudioSource audi;
+private AudioSource audioSource;
 
 	/// <summary>
 	/// Zeroes the four per-target scores on every load, so each session counts from zero while the
 	/// best score persists.
 	/// </summary>
 	void Awake () {
-		audi = GetComponent<AudioSource> ();
+		audioSource = GetComponent<AudioSource> ();
 		PlayerPrefs.SetInt("5pointsFurther", 0);
 		PlayerPrefs.SetInt("10pointsFurther", 0);
 		PlayerPrefs.SetInt("15pointsFurther", 0);
@@ -27,7 +27,7 @@ private AudioSource audi;
 		// frame.
 		if (count > excount) {
 						excount = count;
-						audi.Play ();
+						audioSource.Play ();
 				}
 		text.text = count.ToString ();
 

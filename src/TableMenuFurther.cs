@@ -6,11 +6,11 @@ public BackButtonFurther menuu;
 public ControllTables controll;
 public bool show = false;
 int count = 0;
-private AudioSource audioss;
+private AudioSource audioSource;
 
 
 void Start () {
-	audioss = GetComponent<AudioSource>();
+	audioSource = GetComponent<AudioSource>();
 	count = 0;
 
 
@@ -44,7 +44,7 @@ void Start () {
 		// count makes the loss sound play once.
 		if (controll.lose && count == 0) {
 			count++;
-			audioss.Play ();		
+			audioSource.Play ();		
 		}
 }
 }
