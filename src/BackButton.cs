@@ -1,16 +1,15 @@
 using UnityEngine;
 
 public class BackButton : MonoBehaviour {
-private bool x;
+private bool pressed;
 public bool show;
-int count = 0;
 
 	void Start () {
 	
 	}
 
 	void OnMouseDown () {
-		x = true;
+		pressed = true;
 		
 		gameObject.GetComponent<Renderer> ().material.color = Color.grey;
 		show = false;
@@ -20,11 +19,10 @@ int count = 0;
 	/// show turns true only on a release that follows a press here; the press itself clears it.
 	/// </summary>
 	void OnMouseUp () {
-		if (x) {
+		if (pressed) {
 			show = true;
-			count = 1;
-			PlayerPrefs.SetInt ("showads", count);
-			x = false;
+			PlayerPrefs.SetInt ("showads", 1);
+			pressed = false;
 				}
 	}
 }

@@ -2,9 +2,8 @@ using UnityEngine;
 
 public class BackButtonFurther : MonoBehaviour
 {
-    bool x;
+    bool pressed;
    public bool show;
-    int count;
     // Use this for initialization
     void Start()
     {
@@ -17,7 +16,7 @@ public class BackButtonFurther : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        x = true;
+        pressed = true;
 
 
         gameObject.GetComponent<Renderer>().material.color = Color.grey;
@@ -26,15 +25,13 @@ public class BackButtonFurther : MonoBehaviour
     }
     void OnMouseUp()
     {
-        if (x)
+        if (pressed)
         {
 
            show = true;
-
-            count = 1;
-            PlayerPrefs.SetInt("showads", count);
+            PlayerPrefs.SetInt("showads", 1);
            
-            x = false;
+            pressed = false;
         }
 
 

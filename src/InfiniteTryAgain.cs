@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class InfiniteTryAgain : MonoBehaviour
 {
-    bool x;
+    bool pressed;
 
 
     void OnMouseDown()
     {
-        x = true;
+        pressed = true;
 
         gameObject.GetComponent<Renderer>().material.color = Color.grey;
 
@@ -18,9 +18,9 @@ public class InfiniteTryAgain : MonoBehaviour
     /// </summary>
     void OnMouseUp()
     {
-        if (x)
+        if (pressed)
             Application.LoadLevel("InfiniteShooting");
-        x = false;
+        pressed = false;
 
 
     }

@@ -7,18 +7,18 @@ using UnityEngine;
 public class nextGame : MonoBehaviour
 {
 	public int gameMode = 0;
-	private bool x;
+	private bool pressed;
 
 	void OnMouseDown ()
 	{
-		x = true;
+		pressed = true;
 	}
 
 	void OnMouseUp ()
 	{
-		if (x) {
+		if (pressed) {
 			gameMode = (gameMode + 1) % 3;
-			x = false;
+			pressed = false;
 		}
 	}
 }
