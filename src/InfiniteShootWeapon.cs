@@ -15,11 +15,11 @@ public class InfiniteShootWeapon : MonoBehaviour
     public int shootingForce;
     public float  realTimeTouch;
     public int lastForce;
-    float temp0;
-    float temp1;
-    float temp2;
-    float temp3;
-    float temp4;
+    float threshold0;
+    float threshold1;
+    float threshold2;
+    float threshold3;
+    float threshold4;
     int count;
     public int arrows;
     // Use this for initialization
@@ -54,11 +54,11 @@ public class InfiniteShootWeapon : MonoBehaviour
         {
             count++;
             firstTouch = Vector2.Distance(objectPos, Input.mousePosition);
-            temp0 = firstTouch - 7;
-            temp1 = temp0 - 14;
-            temp2 = temp1 - 21;
-            temp3 = temp2 - 28;
-            temp4 = temp3 - 35;
+            threshold0 = firstTouch - 7;
+            threshold1 = threshold0 - 14;
+            threshold2 = threshold1 - 21;
+            threshold3 = threshold2 - 28;
+            threshold4 = threshold3 - 35;
         }
         if (mouseState.mouseX)
         {
@@ -74,23 +74,23 @@ public class InfiniteShootWeapon : MonoBehaviour
                 shootingForce = 1;
             }
 
-            if (realTimeTouch < temp0)
+            if (realTimeTouch < threshold0)
             {
                 shootingForce = 2;
             }
-            if (realTimeTouch < temp1)
+            if (realTimeTouch < threshold1)
             {
                 shootingForce = 3;
             }
-            if (realTimeTouch < temp2)
+            if (realTimeTouch < threshold2)
             {
                 shootingForce = 4;
             }
-            if (realTimeTouch < temp3)
+            if (realTimeTouch < threshold3)
             {
                 shootingForce = 5;
             }
-            if (realTimeTouch < temp4)
+            if (realTimeTouch < threshold4)
             {
                 shootingForce = 6;
 

@@ -9,11 +9,11 @@ public float firstTouch;
 public int shootingForce = 0;
 public float realTimeTouch;
 public int lastForce = 0;
-private float temp0;
-private float temp1;
-private float temp2;
-private float temp3;
-private float temp4;
+private float threshold0;
+private float threshold1;
+private float threshold2;
+private float threshold3;
+private float threshold4;
 private int count = 0;
 public int arrows = 0;
 
@@ -47,11 +47,11 @@ public int arrows = 0;
 			firstTouch = Vector2.Distance (objectPos, Input.mousePosition);
 			// Thresholds step down by 7, 14, 21, 28 and 35. A firstTouch of 100 gives 93, 79, 58,
 			// 30 and -5, so level 6 cannot be reached from there.
-			temp0 = firstTouch - 7f;
-			temp1 = temp0 -14;
-			temp2 = temp1 -21;
-			temp3 = temp2 -28;
-			temp4 = temp3 -35;
+			threshold0 = firstTouch - 7f;
+			threshold1 = threshold0 -14;
+			threshold2 = threshold1 -21;
+			threshold3 = threshold2 -28;
+			threshold4 = threshold3 -35;
 		}
 
 		if (mouseState.mouseX) {
@@ -64,19 +64,19 @@ public int arrows = 0;
 						if (realTimeTouch < firstTouch) {
 								shootingForce = 1;
 						}
-						if (realTimeTouch < temp0) {
+						if (realTimeTouch < threshold0) {
 								shootingForce = 2;
 						}
-						if (realTimeTouch < temp1) {
+						if (realTimeTouch < threshold1) {
 								shootingForce = 3;
 						}
-						if (realTimeTouch < temp2) {
+						if (realTimeTouch < threshold2) {
 								shootingForce = 4;
 						}
-						if (realTimeTouch < temp3) {
+						if (realTimeTouch < threshold3) {
 								shootingForce = 5;
 						}
-						if (realTimeTouch < temp4) {
+						if (realTimeTouch < threshold4) {
 								shootingForce = 6;
 						}
 			lastForce = shootingForce;
