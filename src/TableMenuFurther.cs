@@ -22,7 +22,7 @@ void Start () {
 
 		// On menu or loss, the table snaps to its display position.
 		if (menuu.show || controll.lose) {
-						transform.position = new Vector3 (-0, 0.4469005f, -6f);
+						transform.position = new Vector3 (0, 0.4469005f, -6f);
 				
 				}
 
